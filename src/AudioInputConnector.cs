@@ -73,7 +73,7 @@ namespace AsfStream
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(this.name, this.Pin);
         }
     }
 }

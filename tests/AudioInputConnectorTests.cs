@@ -24,6 +24,7 @@ namespace Tests
             AudioInputConnector input = new AudioInputConnector(pin);
 
             Assert.True(input.Equals(new AudioInputConnector(pin)));
+            Assert.Equal(input.GetHashCode(), new AudioInputConnector(pin).GetHashCode());
             Assert.False(input.Equals(new AudioInputConnector(new NamedPin("Line In"))));
             Assert.False(input.Equals(null));
             Assert.False(input.Equals("Line In"));
