@@ -8,7 +8,7 @@ namespace AsfStream
     {
         internal IPin Pin;
         internal string name;
-        private AudioInputConnector() { ; }
+        private AudioInputConnector() { }
 
         internal AudioInputConnector(IPin pin)
         {
